@@ -1,0 +1,88 @@
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace TestPrecs
+{
+    class Fifo
+    {
+        private TaskCompletionSource<int> readTaskToComplete;
+        private TaskCompletionSource<int> writeTaskToComplete;
+        private object monRead;
+        private object monWrite;
+        private ExpressionElement[] _tabCirculaire;
+        private int _positionRead;
+        private int _positionWrite;
+
+        public Fifo()
+        {
+            this.monRead = new object();
+            this.monWrite = new object();
+            _tabCirculaire = new ExpressionElement[50000];
+            _positionRead = 0;
+            _positionWrite = 1;
+        }
+
+        private void IncrementeRead()
+        {
+            Interlocked.Increment(ref _positionRead);
+            Interlocked.CompareExchange(ref _positionRead, 0, _tabCirculaire.Length);
+        }
+
+        private void IncrementeWrite()
+        {
+            Interlocked.CompareExchange(ref _positionWrite, 0, _tabCirculaire.Length);
+            Interlocked.Increment(ref _positionWrite);
+        }
+                    
+        private void WaitUntilRead()
+        {
+            Monitor.Enter(monRead);
+            if (_positionWrite == _positionRead)
+            {
+                readTaskToComplete = new TaskCompletionSource<int>();
+                Monitor.Exit(monRead);
+                int? r = readTaskToComplete.Task.Result;
+                readTaskToComplete= null;
+            }
+            else
+                Monitor.Exit(monRead);
+        }
+
+        private void WaitUntilWrite()
+        {
+            Monitor.Enter(monWrite);
+            if ((_positionRead + 1) == _positionWrite)
+            {
+                writeTaskToComplete = new TaskCompletionSource<int>();
+                Monitor.Exit(monWrite);
+                int? r = writeTaskToComplete.Task.Result;
+                writeTaskToComplete = null;
+            }
+            else
+                Monitor.Exit(monWrite);
+        }
+
+        public void Write(ExpressionElement ee)
+        {
+            WaitUntilRead();
+            Monitor.Enter(monWrite);
+            _tabCirculaire[_positionWrite] = ee;
+            IncrementeWrite();
+            if (writeTaskToComplete != null && !writeTaskToComplete.Task.IsCompleted)
+                writeTaskToComplete.SetResult(_positionWrite);
+            Monitor.Exit(monWrite);
+        }
+
+        public ExpressionElement Read()
+        {
+            WaitUntilWrite();
+            Monitor.Enter(monRead);
+            IncrementeRead();
+            if (readTaskToComplete != null && !readTaskToComplete.Task.IsCompleted)
+                readTaskToComplete.SetResult(_positionRead);
+            ExpressionElement ee = _tabCirculaire[_positionRead];
+            Monitor.Exit(monRead);
+            return ee;
+        }
+    }
+}
