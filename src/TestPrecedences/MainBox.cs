@@ -257,9 +257,9 @@ namespace TestPrecedences
                 if( String.IsNullOrEmpty(item.LexicWord) ) continue;
                 if (j > 0) pattern += "|";
                 j++;
-                pattern+= "(?<r"+j.ToString() + ">" + item.LexicWord + ")";
+                pattern+= "(?<r"+(i+1).ToString() + ">" + item.LexicWord + ")";
             }
-            int nc = j;
+            int nc = c.ContextRules.Count;
             LexicItem newLexicItem = null;
             bool retry;
             if (previous == null)
@@ -296,7 +296,7 @@ namespace TestPrecedences
                 do
                 {
                     retry = false;
-                    if( previous.MatchPosition < this.txtSample.Text.Length-1 )
+                    if( previous.MatchPosition < this.txtSample.Text.Length )
                     {
                         Regex re = new Regex(pattern, RegexOptions.Multiline);
                         Match m = re.Match(this.txtSample.Text, previous.MatchPosition);
@@ -404,12 +404,12 @@ namespace TestPrecedences
             Monitor.Enter(monitorObject);
             try
             {
-                GrammarContext c = this.data.ContextToStart;
                 WorkingContext.Init();
                 WorkingContext w = null;
                 List<WorkingContext> workingContexts = new List<WorkingContext>( );
                 try
                 {
+                    GrammarContext c = this.data.ContextToStart;
                     w = new WorkingContext(c);
                     w.Open();
                     workingContexts.Add( w );
@@ -467,21 +467,19 @@ namespace TestPrecedences
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            int index=-1;
+            string title= cmbTexts.Text;
             if( cmbTexts.SelectedIndex!=-1 ){
                 this.data[cmbTexts.Text] = this.txtSample.Text;
-                index= cmbTexts.SelectedIndex;
             }
             else if( !String.IsNullOrEmpty(cmbTexts.Text) ){
                 this.data.AddText(cmbTexts.Text, this.txtSample.Text);
-                index= cmbTexts.Items.Count;
             }
             cmbTexts.DataSource = this.data.Titles;
             cmbTexts.Sorted = true;
             cmbTexts.ValueMember = "Value";
             cmbTexts.DisplayMember = "Key";
             this.cmbTexts.Sorted = true;
-            this.cmbTexts.SelectedIndex = index;
+            this.cmbTexts.SelectedIndex = this.cmbTexts.FindStringExact(title);
         }
 
         private void cmbTexts_SelectedIndexChanged(object sender, EventArgs e)
@@ -568,8 +566,7 @@ namespace TestPrecedences
                     GrammarItem tmp = list[this.dgGrammar.SelectedRows[0].Index];
                     list[this.dgGrammar.SelectedRows[0].Index] = list[newIndex];
                     list[newIndex] = tmp;
-                    (this.dgGrammar.DataSource as BindingSource).DataSource = null;
-                    (this.dgGrammar.DataSource as BindingSource).DataSource = (cmbContexts.SelectedItem as GrammarContext).Rules;
+                    (this.dgGrammar.DataSource as BindingSource).ResetBindings(false);
                     this.dgGrammar.Rows[newIndex].Selected = true;
                 }
             }
@@ -586,8 +583,7 @@ namespace TestPrecedences
                     GrammarItem tmp = list[this.dgGrammar.SelectedRows[0].Index];
                     list[this.dgGrammar.SelectedRows[0].Index] = list[newIndex];
                     list[newIndex] = tmp;
-                    (this.dgGrammar.DataSource as BindingSource).DataSource = null;
-                    (this.dgGrammar.DataSource as BindingSource).DataSource = (cmbContexts.SelectedItem as GrammarContext).Rules;
+                    (this.dgGrammar.DataSource as BindingSource).ResetBindings(false);
                     this.dgGrammar.Rows[newIndex].Selected = true;
                 }
             }
@@ -624,6 +620,10 @@ namespace TestPrecedences
             Monitor.Enter(monitorObject);
             if (SaveToModified()) {
                 this.data = new GrammarItemList();
+                this.cmbTexts.DataSource = this.data.Titles;
+                this.cmbContexts.DataSource = this.data.Contexts;
+                (this.dgContext.DataSource as BindingSource).DataSource = this.data.Contexts;
+                (this.dgGrammar.DataSource as BindingSource).DataSource = (this.cmbContexts.SelectedItem as GrammarContext).Rules;
             }
             Monitor.Exit(monitorObject);
         }

@@ -440,6 +440,7 @@ namespace TestPrecedences
         public void Remove(string name)
         {
             texts.Remove(name);
+            isDirty = true;
         }
 
         /// <summary>
@@ -619,7 +620,7 @@ namespace TestPrecedences
         public bool RenewContext
         {
             get { return renewContext; }
-            set { renewContext = value; }
+            set { renewContext = value; isDirty = true; }
         }
 
         /// <summary>

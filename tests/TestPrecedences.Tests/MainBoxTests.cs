@@ -1,0 +1,155 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using TestPrecedences;
+using Xunit;
+
+namespace TestPrecedences.Tests
+{
+    public class MainBoxTests
+    {
+        [Fact]
+        public void StartShowsHelpImagesAndIcon()
+        {
+            using (MainBox box = Ui.NewMainBox())
+            {
+                box.Show();
+                Assert.Equal(5, box.Get<TabControl>("tc").TabPages.Count);
+                Assert.StartsWith("Precedences lets you try out", box.Get<Label>("lblHelp").Text);
+                Assert.Equal(2, box.Get<ImageList>("iml").Images.Count);
+                Assert.NotNull(box.Icon);
+            }
+        }
+
+        [Fact]
+        public void ParseWritesTheTreeToResultXml()
+        {
+            string result = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "result.xml");
+            File.Delete(result);
+            using (MainBox box = Ui.NewMainBox())
+            {
+                Grammars.Fill(box.Data);
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 3;
+                box.Get<TextBox>("txtSample").Text = "a+b*2;-(a+b)";
+                Button parse = box.Get<Button>("btnCheck");
+                parse.PerformClick();
+                Assert.True(Ui.PumpUntil(() => File.Exists(result) && parse.Enabled, 10000));
+            }
+            Assert.Equal("<ParseResult><open-expression>"
+                + "<binary-operator operator=\"+\" returnType=\"plus\"><term returnType=\"id\">a</term>"
+                + "<binary-operator operator=\"*\" returnType=\"times\"><term returnType=\"id\">b</term><term returnType=\"num\">2</term></binary-operator>"
+                + "</binary-operator></open-expression><open-expression>"
+                + "<unary-operator operator=\"-\" returnType=\"neg\"><open-bracket>"
+                + "<binary-operator operator=\"+\" returnType=\"plus\"><term returnType=\"id\">a</term><term returnType=\"id\">b</term></binary-operator>"
+                + "</open-bracket></unary-operator></open-expression></ParseResult>",
+                XElement.Load(result).ToString(SaveOptions.DisableFormatting));
+        }
+
+        [Fact]
+        public void UcTimeShowsBallonAfterDelayAndAbortsThread()
+        {
+            using (MainBox box = Ui.NewMainBox())
+            {
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 3;
+                ucTime time = box.Get<ucTime>("ucTime");
+                Ballon ballon = box.Get<Ballon>("ballon");
+                Thread endless = new Thread(() => Thread.Sleep(Timeout.Infinite));
+                endless.Start();
+                time.Thread = endless;
+
+                time.Start();
+                Assert.False(Ui.PumpUntil(() => ballon.Visible, 2000));
+                Assert.True(Ui.PumpUntil(() => ballon.Visible, 3000));
+                time.Stop();
+                Assert.False(Ui.PumpUntil(() => ballon.Visible, 1000));
+
+                time.Start();
+                Assert.True(Ui.PumpUntil(() => ballon.Visible, 5000));
+                ballon.btnAbort.PerformClick();
+                Assert.True(endless.Join(5000));
+                Assert.False(ballon.Visible);
+            }
+        }
+
+        [Fact]
+        public void FileNewBindsTheNewGrammar()
+        {
+            using (MainBox box = Ui.NewMainBox())
+            {
+                box.Show();
+                GrammarItemList old = box.Data;
+                old.Contexts[0].Title = "Old context";
+                box.Get<ToolStripMenuItem>("newMenu").PerformClick();
+
+                Assert.NotSame(old, box.Data);
+                DataGridView dgContext = box.Get<DataGridView>("dgContext");
+                Assert.Same(box.Data.Contexts, (dgContext.DataSource as BindingSource).DataSource);
+                Assert.Equal("Default context", box.Get<ComboBox>("cmbContexts").Text);
+                dgContext.Rows[0].Cells[2].Value = "Edited";
+                Assert.Equal("Edited", box.Data.Contexts[0].Title);
+                Assert.Equal("Old context", old.Contexts[0].Title);
+            }
+        }
+
+        [Fact]
+        public void SampleTextsAreAddedChosenAndRemoved()
+        {
+            using (MainBox box = Ui.NewMainBox())
+            {
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 3;
+                ComboBox cmbTexts = box.Get<ComboBox>("cmbTexts");
+                TextBox txtSample = box.Get<TextBox>("txtSample");
+                cmbTexts.Text = "second";
+                txtSample.Text = "a+b";
+                box.Get<Button>("btnSave").PerformClick();
+                box.Get<Button>("btnNew").PerformClick();
+                Assert.Equal("", txtSample.Text);
+                cmbTexts.Text = "first";
+                txtSample.Text = "(a)";
+                box.Get<Button>("btnSave").PerformClick();
+                Assert.Equal("first", cmbTexts.Text);
+                Assert.Equal("a+b", box.Data["second"]);
+
+                cmbTexts.SelectedIndex = 1;
+                Assert.Equal("second", cmbTexts.Text);
+                Assert.Equal("a+b", txtSample.Text);
+                txtSample.Text = "a*b";
+                box.Get<Button>("btnSave").PerformClick();
+                Assert.Equal("a*b", box.Data["second"]);
+
+                box.Get<Button>("btnRemove").PerformClick();
+                Assert.Equal(new[] { "first" }, box.Data.Titles.ConvertAll(t => t.Key));
+            }
+        }
+
+        [Fact]
+        public void UpAndDownMoveTheSelectedRule()
+        {
+            GrammarItemList grammar = new GrammarItemList();
+            List<GrammarItem> rules = grammar.Contexts[0].Rules;
+            foreach (string name in new[] { "a", "b", "c" })
+                rules.Add(Grammars.Rule(name, "ELEM", name));
+            using (MainBox box = new MainBox(grammar))
+            {
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 2;
+                DataGridView dgGrammar = box.Get<DataGridView>("dgGrammar");
+                dgGrammar.CurrentCell = dgGrammar.Rows[1].Cells[0];
+                dgGrammar.Rows[1].Selected = true;
+                box.Get<Button>("btnUp").PerformClick();
+                Assert.Equal(new[] { "b", "a", "c" }, rules.ConvertAll(r => r.Name));
+                Assert.True(dgGrammar.Rows[0].Selected);
+                box.Get<Button>("btnUp").PerformClick();
+                box.Get<Button>("btnDown").PerformClick();
+                box.Get<Button>("btnDown").PerformClick();
+                box.Get<Button>("btnDown").PerformClick();
+                Assert.Equal(new[] { "a", "c", "b" }, rules.ConvertAll(r => r.Name));
+            }
+        }
+    }
+}
