@@ -137,9 +137,9 @@ namespace TestPrecedences
                                 this.cmbContexts.Sorted = true;
                                 this.cmbContexts.ValueMember = "Name";
                                 this.cmbContexts.DisplayMember = "Title";
-                                (this.dgContext.DataSource as BindingSource).DataSource = this.data.Contexts;
+                                this.dgContext.DataSource = new BindingSource(this.data.Contexts, null);
                                 if (this.cmbContexts.Items.Count > 0) this.cmbContexts.SelectedIndex = 0;
-                                (this.dgGrammar.DataSource as BindingSource).DataSource = (this.cmbContexts.SelectedItem as GrammarContext).Rules;
+                                this.dgGrammar.DataSource = new BindingSource((this.cmbContexts.SelectedItem as GrammarContext).Rules, null);
                                 if (this.cmbTexts.Items.Count > 0) this.cmbTexts.SelectedIndex= 0;
                                 data.Flush();
                             }
@@ -509,7 +509,7 @@ namespace TestPrecedences
         {
             if (this.cmbContexts.SelectedIndex == -1)
                 return;
-            (this.dgGrammar.DataSource as BindingSource).DataSource= (cmbContexts.SelectedItem as GrammarContext).Rules;
+            this.dgGrammar.DataSource= new BindingSource((cmbContexts.SelectedItem as GrammarContext).Rules, null);
         }
 
         private void dgContext_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -622,8 +622,9 @@ namespace TestPrecedences
                 this.data = new GrammarItemList();
                 this.cmbTexts.DataSource = this.data.Titles;
                 this.cmbContexts.DataSource = this.data.Contexts;
-                (this.dgContext.DataSource as BindingSource).DataSource = this.data.Contexts;
-                (this.dgGrammar.DataSource as BindingSource).DataSource = (this.cmbContexts.SelectedItem as GrammarContext).Rules;
+                this.dgContext.DataSource = new BindingSource(this.data.Contexts, null);
+                this.dgGrammar.DataSource = new BindingSource((this.cmbContexts.SelectedItem as GrammarContext).Rules, null);
+                this.data.Flush();
             }
             Monitor.Exit(monitorObject);
         }

@@ -78,19 +78,26 @@ namespace TestPrecedences.Tests
         [Fact]
         public void FileNewBindsTheNewGrammar()
         {
-            using (MainBox box = Ui.NewMainBox())
+            GrammarItemList old = new GrammarItemList();
+            Grammars.Fill(old);
+            old.Contexts[0].Title = "Old context";
+            using (MainBox box = new MainBox(old))
             {
                 box.Show();
-                GrammarItemList old = box.Data;
-                old.Contexts[0].Title = "Old context";
+                DataGridView dgContext = box.Get<DataGridView>("dgContext");
+                DataGridView dgGrammar = box.Get<DataGridView>("dgGrammar");
+                dgContext.CurrentCell = dgContext.Rows[1].Cells[1];
+                dgGrammar.CurrentCell = dgGrammar.Rows[5].Cells[0];
                 box.Get<ToolStripMenuItem>("newMenu").PerformClick();
 
                 Assert.NotSame(old, box.Data);
-                DataGridView dgContext = box.Get<DataGridView>("dgContext");
+                Assert.Same(box.Data.Contexts[0].Rules, (dgGrammar.DataSource as BindingSource).DataSource);
                 Assert.Same(box.Data.Contexts, (dgContext.DataSource as BindingSource).DataSource);
                 Assert.Equal("Default context", box.Get<ComboBox>("cmbContexts").Text);
+                Assert.False(box.Data.IsDirty);
                 dgContext.Rows[0].Cells[2].Value = "Edited";
                 Assert.Equal("Edited", box.Data.Contexts[0].Title);
+                Assert.True(box.Data.IsDirty);
                 Assert.Equal("Old context", old.Contexts[0].Title);
             }
         }
@@ -128,27 +135,49 @@ namespace TestPrecedences.Tests
         }
 
         [Fact]
-        public void UpAndDownMoveTheSelectedRule()
+        public void UpAndDownMoveTheSelectedRuleOfTheChosenContext()
         {
             GrammarItemList grammar = new GrammarItemList();
-            List<GrammarItem> rules = grammar.Contexts[0].Rules;
-            foreach (string name in new[] { "a", "b", "c" })
-                rules.Add(Grammars.Rule(name, "ELEM", name));
+            Grammars.Fill(grammar);
             using (MainBox box = new MainBox(grammar))
             {
                 box.Show();
                 box.Get<TabControl>("tc").SelectedIndex = 2;
                 DataGridView dgGrammar = box.Get<DataGridView>("dgGrammar");
+                dgGrammar.CurrentCell = dgGrammar.Rows[5].Cells[0];
+                box.Get<ComboBox>("cmbContexts").SelectedItem = grammar.Contexts[1];
+                List<GrammarItem> rules = grammar.Contexts[1].Rules;
+                Assert.Equal(rules.Count + 1, dgGrammar.Rows.Count);
+
                 dgGrammar.CurrentCell = dgGrammar.Rows[1].Cells[0];
                 dgGrammar.Rows[1].Selected = true;
                 box.Get<Button>("btnUp").PerformClick();
-                Assert.Equal(new[] { "b", "a", "c" }, rules.ConvertAll(r => r.Name));
+                Assert.Equal(new[] { "comma", "id", "back" }, rules.ConvertAll(r => r.Name));
                 Assert.True(dgGrammar.Rows[0].Selected);
                 box.Get<Button>("btnUp").PerformClick();
                 box.Get<Button>("btnDown").PerformClick();
                 box.Get<Button>("btnDown").PerformClick();
                 box.Get<Button>("btnDown").PerformClick();
-                Assert.Equal(new[] { "a", "c", "b" }, rules.ConvertAll(r => r.Name));
+                Assert.Equal(new[] { "id", "back", "comma" }, rules.ConvertAll(r => r.Name));
+            }
+        }
+
+        [Fact]
+        public void ChosenSemanticIsStoredAsItsName()
+        {
+            GrammarItemList grammar = new GrammarItemList();
+            grammar.Contexts[0].Rules.Add(new GrammarItem());
+            using (MainBox box = new MainBox(grammar))
+            {
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 2;
+                DataGridView dgGrammar = box.Get<DataGridView>("dgGrammar");
+                dgGrammar.CurrentCell = dgGrammar.Rows[0].Cells[1];
+                dgGrammar.BeginEdit(false);
+                ComboBox semantic = (ComboBox)dgGrammar.EditingControl;
+                semantic.SelectedIndex = new GrammarTypeList().FindIndex(t => t.Name == "OP_BIN");
+                dgGrammar.EndEdit();
+                Assert.Equal("OP_BIN", grammar.Contexts[0].Rules[0].Type);
             }
         }
     }

@@ -284,7 +284,7 @@ namespace TestPrecedences
             // 
             this.typeDataGridViewTextBoxColumn.DataPropertyName = "Type";
             this.typeDataGridViewTextBoxColumn.DataSource = this.nameValueGrammarTypeBindingSource;
-            this.typeDataGridViewTextBoxColumn.DisplayMember = "Value";
+            this.typeDataGridViewTextBoxColumn.DisplayMember = "Name";
             this.typeDataGridViewTextBoxColumn.HeaderText = "Semantic";
             this.typeDataGridViewTextBoxColumn.Name = "typeDataGridViewTextBoxColumn";
             this.typeDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
