@@ -48,11 +48,12 @@ namespace TestPrecedences.Tests
         {
             List<WorkingContext> workingContexts = Write(text);
             StringWriter sw = new StringWriter();
+            using (MainBox box = Ui.NewMainBox())
             using (XmlWriter writer = XmlWriter.Create(sw))
             {
                 writer.WriteStartElement("ParseResult");
                 typeof(MainBox).GetMethod("WriteToXml", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Ui.NewMainBox(), new object[] { writer, workingContexts[0], workingContexts });
+                    .Invoke(box, new object[] { writer, workingContexts[0], workingContexts });
                 writer.WriteEndElement();
             }
             return Grammars.Short(XElement.Parse(sw.ToString()));
