@@ -184,6 +184,7 @@ namespace TestPrecedences
                         bf.Serialize(f, this.data);
                         f.Close();
                     }
+                    this.data.Flush();
                 }
             }
             catch (Exception ex)
@@ -514,7 +515,7 @@ namespace TestPrecedences
 
         private void dgContext_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (this.dgContext.Rows.Count == 1)
+            if (this.data.Contexts.Count == 1)
             {
                 MessageBox.Show("Need at least one context", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 e.Cancel = true;
@@ -620,6 +621,8 @@ namespace TestPrecedences
             Monitor.Enter(monitorObject);
             if (SaveToModified()) {
                 this.data = new GrammarItemList();
+                this.ofd.FileName = String.Empty;
+                this.sfd.FileName = String.Empty;
                 this.cmbTexts.DataSource = this.data.Titles;
                 this.cmbContexts.DataSource = this.data.Contexts;
                 this.dgContext.DataSource = new BindingSource(this.data.Contexts, null);
