@@ -639,6 +639,7 @@ namespace TestPrecedences
 
         private void csvExportMenu_Click(object sender, EventArgs e)
         {
+            string grammarFileName = this.sfd.FileName;
             this.sfd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
             this.sfd.FileName = Path.GetFileNameWithoutExtension( FileName );
             this.sfd.Filter = "Fichiers CSV (*.csv)|*.csv";
@@ -647,6 +648,7 @@ namespace TestPrecedences
             {
                 CSVWriter.Save(sfd.FileName, this.data);
             }
+            this.sfd.FileName = grammarFileName;
         }
         #endregion
 
