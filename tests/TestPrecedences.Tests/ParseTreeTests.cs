@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Linq;
 using TestPrecedences;
@@ -71,6 +72,22 @@ namespace TestPrecedences.Tests
         public void OperatorsTakeTheirOperandsByPriority(string text, string tree)
         {
             Assert.Equal(tree, Tree(text));
+        }
+
+        [Fact]
+        public void FifoWrapsAroundItsArrayAndWaitsWhenEmpty()
+        {
+            Fifo fifo = new Fifo();
+            ExpressionElement element = new OperateurBinaireElement(1);
+            for (int i = 1; i < 50000; i++)
+                fifo.Write(element);
+            for (int i = 1; i < 50000; i++)
+                Assert.Same(element, fifo.Read());
+            Task<ExpressionElement> read = Task.Run(() => fifo.Read());
+            Assert.False(read.Wait(200));
+            ExpressionElement last = new OperateurBinaireElement(2);
+            fifo.Write(last);
+            Assert.Same(last, read.Result);
         }
 
         [Theory]

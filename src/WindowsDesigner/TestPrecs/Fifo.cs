@@ -30,8 +30,8 @@ namespace TestPrecs
 
         private void IncrementeWrite()
         {
-            Interlocked.CompareExchange(ref _positionWrite, 0, _tabCirculaire.Length);
             Interlocked.Increment(ref _positionWrite);
+            Interlocked.CompareExchange(ref _positionWrite, 0, _tabCirculaire.Length);
         }
                     
         private void WaitUntilRead()
@@ -42,7 +42,9 @@ namespace TestPrecs
                 readTaskToComplete = new TaskCompletionSource<int>();
                 Monitor.Exit(monRead);
                 int? r = readTaskToComplete.Task.Result;
+                Monitor.Enter(monRead);
                 readTaskToComplete= null;
+                Monitor.Exit(monRead);
             }
             else
                 Monitor.Exit(monRead);
@@ -51,12 +53,14 @@ namespace TestPrecs
         private void WaitUntilWrite()
         {
             Monitor.Enter(monWrite);
-            if ((_positionRead + 1) == _positionWrite)
+            if ((_positionRead + 1) % _tabCirculaire.Length == _positionWrite)
             {
                 writeTaskToComplete = new TaskCompletionSource<int>();
                 Monitor.Exit(monWrite);
                 int? r = writeTaskToComplete.Task.Result;
+                Monitor.Enter(monWrite);
                 writeTaskToComplete = null;
+                Monitor.Exit(monWrite);
             }
             else
                 Monitor.Exit(monWrite);
