@@ -85,10 +85,15 @@ namespace TestPrecedences
 
         private bool SaveToModified()
         {
-            if (!IsLoaded || !IsModified) return true;
+            if (!IsModified) return true;
             DialogResult r = MessageBox.Show("Would you like to save the current file ?", "Keep changes", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Error);
             if (r == DialogResult.Yes)
             {
+                if (!IsLoaded)
+                {
+                    saveMenuSelect_Click(this, EventArgs.Empty);
+                    return !IsModified;
+                }
                 using (FileStream f = new FileStream( this.FileName, FileMode.Create, FileAccess.Write, FileShare.Write))
                 {
                     BinaryFormatter bf = new BinaryFormatter();
@@ -123,6 +128,7 @@ namespace TestPrecedences
                             try
                             {
                                 BinaryFormatter bf = new BinaryFormatter();
+                                bf.Binder = new GrammarItemListBinder();
                                 GrammarItemList data = bf.Deserialize(f) as GrammarItemList;
                                 this.data= data;
                                 this.cmbTexts.DataSource = this.data.Titles;
@@ -265,11 +271,12 @@ namespace TestPrecedences
             bool retry;
             if (previous == null)
             {
+                int start = 0;
                 do
                 {
                     retry = false;
                     Regex re = new Regex(pattern, RegexOptions.Multiline);
-                    Match m= re.Match(this.txtSample.Text);
+                    Match m= re.Match(this.txtSample.Text, start);
                     if (m.Success)
                     { 
                         for (int i = 1; i <= nc; i++)
@@ -279,7 +286,7 @@ namespace TestPrecedences
                             {
                                 if (String.IsNullOrEmpty(g.Value))
                                 {
-                                    previous.MatchPosition += 1;
+                                    start += 1;
                                     retry = true;
                                     break;
                                 }
@@ -290,7 +297,7 @@ namespace TestPrecedences
                             }
                         }
                     }
-                } while (retry);
+                } while (retry && start < this.txtSample.Text.Length);
             }
             else
             {
@@ -433,7 +440,7 @@ namespace TestPrecedences
                         writer.WriteEndElement();
                         writer.Close();
                     }
-                    Invoke(ldr,this,new EventArgs());
+                    BeginInvoke(ldr,this,new EventArgs());
                 }
                 catch (Exception ex)
                 {

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using TestPrecedences;
 using Xunit;
@@ -39,13 +41,20 @@ namespace TestPrecedences.Tests
             MemoryStream f = new MemoryStream();
             new BinaryFormatter().Serialize(f, grammar);
             f.Position = 0;
-            GrammarItemList opened = new BinaryFormatter().Deserialize(f) as GrammarItemList;
+            BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new GrammarItemListBinder();
+            GrammarItemList opened = bf.Deserialize(f) as GrammarItemList;
             Assert.Equal(new[] { "default", "args" }, opened.Contexts.ConvertAll(c => c.Name));
             Assert.Equal("default", opened.ContextToStart.Name);
             GrammarItem call = opened.Contexts[0].Rules.Find(r => r.Name == "call");
             Assert.Equal(new object[] { "CTX_CHG", @"\[", "args", 1 }, new object[] { call.Type, call.LexicWord, call.ContextChange, call.Priority });
             Assert.Equal(3, opened.Contexts[1].Rules.Count);
             Assert.Equal("f[x,y]", opened["call"]);
+
+            f = new MemoryStream();
+            new BinaryFormatter().Serialize(f, new List<string> { "default" });
+            f.Position = 0;
+            Assert.Throws<SerializationException>(() => bf.Deserialize(f));
         }
 
         [Fact]
@@ -65,6 +74,7 @@ namespace TestPrecedences.Tests
         public void IsDirtyFollowsEditsOfContextsRulesAndTextsUntilFlush()
         {
             GrammarItemList grammar = new GrammarItemList();
+            Assert.False(grammar.IsDirty);
             grammar.Contexts[0].Rules.Add(new GrammarItem());
             grammar.AddText("sample", "a");
             Action[] edits = {

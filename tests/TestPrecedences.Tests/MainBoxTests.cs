@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -49,6 +50,50 @@ namespace TestPrecedences.Tests
         }
 
         [Fact]
+        public void ParseSkipsAnEmptyMatchBeforeTheFirstToken()
+        {
+            string result = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "result.xml");
+            File.Delete(result);
+            using (MainBox box = Ui.NewMainBox())
+            {
+                Grammars.Fill(box.Data);
+                box.Data.Contexts[0].Rules.Add(Grammars.Rule("digits", "ELEM", "[0-9]*"));
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 3;
+                box.Get<TextBox>("txtSample").Text = " a+b";
+                Button parse = box.Get<Button>("btnCheck");
+                parse.PerformClick();
+                Assert.True(Ui.PumpUntil(() => File.Exists(result) && parse.Enabled, 10000));
+            }
+            Assert.Equal("[(+ a b)]", Grammars.Short(XElement.Load(result)));
+        }
+
+        [Fact]
+        public void FileNewWaitsForTheRunningParse()
+        {
+            using (MainBox box = Ui.NewMainBox())
+            {
+                Grammars.Fill(box.Data);
+                box.Data.Flush();
+                box.Show();
+                box.Get<TabControl>("tc").SelectedIndex = 3;
+                box.Get<TextBox>("txtSample").Text = string.Concat(Enumerable.Repeat("a;", 2000));
+                Button parse = box.Get<Button>("btnCheck");
+                parse.PerformClick();
+                Assert.True(Ui.PumpUntil(() => !parse.Enabled, 5000));
+                Thread.Sleep(100);
+                Thread worker = box.Get<ucTime>("ucTime").Thread;
+                bool deadlocked = false;
+                using (new System.Threading.Timer(state => { deadlocked = true; worker.Abort(); }, null, 10000, Timeout.Infinite))
+                {
+                    box.Get<ToolStripMenuItem>("newMenu").PerformClick();
+                }
+                Assert.False(deadlocked);
+                Assert.True(Ui.PumpUntil(() => parse.Enabled, 10000));
+            }
+        }
+
+        [Fact]
         public void UcTimeShowsBallonAfterDelayAndAbortsThread()
         {
             using (MainBox box = Ui.NewMainBox())
@@ -81,6 +126,7 @@ namespace TestPrecedences.Tests
             GrammarItemList old = new GrammarItemList();
             Grammars.Fill(old);
             old.Contexts[0].Title = "Old context";
+            old.Flush();
             using (MainBox box = new MainBox(old))
             {
                 box.Show();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using TestPrecs;
 using System.Collections;
@@ -352,6 +353,7 @@ namespace TestPrecedences
             contexts = new List<GrammarContext>();
             contexts.Add(new GrammarContext("default", "Default context"));
             contexts[0].IsStartContext = true;
+            contexts[0].Flush();
             texts = new Dictionary<string, string>();
         }
 
@@ -467,6 +469,27 @@ namespace TestPrecedences
             {
                 context.Flush();
             }
+        }
+    }
+
+    /// <summary>
+    /// Lets a grammar file bring back only the types a grammar is made of
+    /// </summary>
+    class GrammarItemListBinder : SerializationBinder
+    {
+        private static readonly Type[] types = { typeof(GrammarItemList), typeof(GrammarContext), typeof(GrammarItem),
+            typeof(List<GrammarContext>), typeof(List<GrammarItem>), typeof(Dictionary<string, string>),
+            typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType() };
+
+        /// <summary>
+        /// Gives the type named in the file, refuses a type that is not part of a grammar
+        /// </summary>
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Array.Find(types, t => t.FullName == typeName);
+            if (type == null)
+                throw new SerializationException(string.Format("{0} is not part of a grammar", typeName));
+            return type;
         }
     }
 
