@@ -634,7 +634,6 @@ namespace TestPrecedences
                 this.cmbContexts.DataSource = this.data.Contexts;
                 this.dgContext.DataSource = new BindingSource(this.data.Contexts, null);
                 this.dgGrammar.DataSource = new BindingSource((this.cmbContexts.SelectedItem as GrammarContext).Rules, null);
-                this.data.Flush();
             }
             Monitor.Exit(monitorObject);
         }
