@@ -24,20 +24,30 @@ namespace TestPrecedences.Tests
             }
         }
 
-        [Fact]
-        public void ParseWritesTheTreeToResultXml()
+        /// <summary>
+        /// Types the text on the Test tab, presses Parse and reads result.xml
+        /// </summary>
+        private static XElement Parse(MainBox box, string text)
         {
             string result = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "result.xml");
             File.Delete(result);
+            box.Show();
+            box.Get<TabControl>("tc").SelectedIndex = 3;
+            box.Get<TextBox>("txtSample").Text = text;
+            Button parse = box.Get<Button>("btnCheck");
+            parse.PerformClick();
+            Assert.True(Ui.PumpUntil(() => File.Exists(result) && parse.Enabled, 10000));
+            return XElement.Load(result);
+        }
+
+        [Fact]
+        public void ParseWritesTheTreeToResultXml()
+        {
+            XElement result;
             using (MainBox box = Ui.NewMainBox())
             {
                 Grammars.Fill(box.Data);
-                box.Show();
-                box.Get<TabControl>("tc").SelectedIndex = 3;
-                box.Get<TextBox>("txtSample").Text = "a+b*2;-(a+b)";
-                Button parse = box.Get<Button>("btnCheck");
-                parse.PerformClick();
-                Assert.True(Ui.PumpUntil(() => File.Exists(result) && parse.Enabled, 10000));
+                result = Parse(box, "a+b*2;-(a+b)");
             }
             Assert.Equal("<ParseResult><open-expression>"
                 + "<binary-operator operator=\"+\" returnType=\"plus\"><term returnType=\"id\">a</term>"
@@ -46,26 +56,18 @@ namespace TestPrecedences.Tests
                 + "<unary-operator operator=\"-\" returnType=\"neg\"><open-bracket>"
                 + "<binary-operator operator=\"+\" returnType=\"plus\"><term returnType=\"id\">a</term><term returnType=\"id\">b</term></binary-operator>"
                 + "</open-bracket></unary-operator></open-expression></ParseResult>",
-                XElement.Load(result).ToString(SaveOptions.DisableFormatting));
+                result.ToString(SaveOptions.DisableFormatting));
         }
 
         [Fact]
         public void ParseSkipsAnEmptyMatchBeforeTheFirstToken()
         {
-            string result = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "result.xml");
-            File.Delete(result);
             using (MainBox box = Ui.NewMainBox())
             {
                 Grammars.Fill(box.Data);
                 box.Data.Contexts[0].Rules.Add(Grammars.Rule("digits", "ELEM", "[0-9]*"));
-                box.Show();
-                box.Get<TabControl>("tc").SelectedIndex = 3;
-                box.Get<TextBox>("txtSample").Text = " a+b";
-                Button parse = box.Get<Button>("btnCheck");
-                parse.PerformClick();
-                Assert.True(Ui.PumpUntil(() => File.Exists(result) && parse.Enabled, 10000));
+                Assert.Equal("[(+ a b)]", Grammars.Short(Parse(box, " a+b")));
             }
-            Assert.Equal("[(+ a b)]", Grammars.Short(XElement.Load(result)));
         }
 
         [Fact]
