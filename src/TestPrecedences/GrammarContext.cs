@@ -364,7 +364,7 @@ namespace TestPrecedences
         {
             get
             {
-                var r = from gc in contexts.Cast<GrammarContext>() where gc.IsStartContext == true select gc;
+                var r = from gc in contexts where gc.IsStartContext == true select gc;
                 if (r.Count() > 0)
                     return r.First();
                 throw new IndexOutOfRangeException("You must select one checkbox into the list of context");

@@ -41,7 +41,7 @@ namespace TestPrecs
             {
                 readTaskToComplete = new TaskCompletionSource<int>();
                 Monitor.Exit(monRead);
-                int? r = readTaskToComplete.Task.Result;
+                readTaskToComplete.Task.Wait();
                 Monitor.Enter(monRead);
                 readTaskToComplete= null;
                 Monitor.Exit(monRead);
@@ -57,7 +57,7 @@ namespace TestPrecs
             {
                 writeTaskToComplete = new TaskCompletionSource<int>();
                 Monitor.Exit(monWrite);
-                int? r = writeTaskToComplete.Task.Result;
+                writeTaskToComplete.Task.Wait();
                 Monitor.Enter(monWrite);
                 writeTaskToComplete = null;
                 Monitor.Exit(monWrite);
